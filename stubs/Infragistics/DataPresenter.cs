@@ -38,11 +38,6 @@ namespace Infragistics.Windows.DataPresenter
             return new DataRecordPresenter();
         }
 
-        protected override bool IsItemItsOwnContainerOverride(object item)
-        {
-            return item is DataRecordPresenter;
-        }
-
         protected override void PrepareContainerForItemOverride(DependencyObject element, object item)
         {
             base.PrepareContainerForItemOverride(element, item);
